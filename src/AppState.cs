@@ -1,0 +1,34 @@
+/// <summary>
+/// States covering the intro, baseball, computer, home, phone and league scenes; Quit and GameOver
+/// end the list.
+/// </summary>
+public enum AppState
+{
+        Intro,
+        Title,
+        BaseballInitialize,
+        BaseballBegin,
+        BaseballPhoneBuzz,
+        BaseballReadyForPitch,
+        BaseballPitch,
+        BaseballDecide,
+        BaseballResults,
+        BaseballReaction,
+        ComputerContestBegin,
+        ComputerViewAuction,
+        ComputerViewCollection,
+        DayChoice,
+        HomeBeginChallenge,
+        HomeAuctionInitialize,
+        HomeAuctionBegin,
+        HomePhoneRing,
+        HomeReaction,
+        HomeGoToWork,
+        HomeResults,
+        LeagueDisplay,
+        PhoneBribe,
+        PhoneAdvanceOffer,
+        PhoneAdvanceDescribe,
+        GameOver,
+        Quit
+}
