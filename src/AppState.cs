@@ -15,6 +15,7 @@ public enum AppState
         BaseballResults,
         BaseballReaction,
         ComputerContestBegin,
+        ComputerContestUpdate,
         ComputerViewAuction,
         ComputerViewCollection,
         DayChoice,

@@ -9,10 +9,6 @@ namespace Bralerix
 		/// </summary>
 		public class AS_ComputerViewAuction : FiniteState
 		{
-				/// <summary>
-				/// Not reset in Enter, so the count carries over between visits to this state
-				/// object.
-				/// </summary>
 				private int bidCount = 0;
 
 				public AS_ComputerViewAuction() : base()
@@ -21,6 +17,7 @@ namespace Bralerix
 
 		public override void Enter()
 		{
+			bidCount = 0;
 			App.Instance.basicScreenText.SetText ("This is an auction\nBid 3 times to win\nSpacebar to lose");
 			ButtonDisplay.Instance.SetRightSideAction ("BID");
 			ButtonDisplay.Instance.SetLeftSideAction ("PASS");
