@@ -19,6 +19,7 @@ public class GameData : MonoBehaviour
         new League("LEVEL 5", "Major League", "Fame and fortune", 100),
     };
 
+    // Set from the start, as the scene holds them, so a game begun at any state has both
     public BaseballSession baseballSession = new BaseballSession();
     public PitchData currentPitch = new PitchData();
 
