@@ -14,14 +14,19 @@ public static class Program
     public static void Main(string[] args)
     {
         AppState startState = AppState.ComputerContestBegin;
+        bool isDebugEnabled = false;
         foreach (string arg in args)
         {
-            if (arg != "debug")
+            if (arg == "debug")
+            {
+                isDebugEnabled = true;
+            }
+            else
             {
                 startState = Enum.Parse<AppState>(arg, true);
             }
         }
-        Scene.Build(startState, Array.IndexOf(args, "debug") >= 0);
+        Scene.Build(startState, isDebugEnabled);
 
         BlockingCollection<string> lines = new BlockingCollection<string>();
         Thread reader = new Thread(() =>
