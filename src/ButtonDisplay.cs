@@ -96,9 +96,6 @@ public class ButtonDisplay : MonoBehaviour
 
     private string GetColorText(string text)
     {
-        // This overwrite runs on every call, so the white branch is always taken and
-        // SetUseWhiteText has no effect on the colour.
-        useWhiteText = true;
         // Color syntax: <color=red>text</color>
         if (useWhiteText)
         {
