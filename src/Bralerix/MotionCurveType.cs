@@ -1,10 +1,10 @@
 namespace Bralerix
 {
+	/// <summary>
+	/// Kinds of curve a motion can follow over time.
+	/// </summary>
 	public enum MotionCurveType
 	{
-		/// <summary>
-		/// Kinds of curve a motion can follow over time.
-		/// </summary>
 		Linear,
 		Exponential,
 		Limit,
