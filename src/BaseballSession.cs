@@ -4,7 +4,7 @@
 
 public class BaseballSession
 {
-    private const int maxFrustration = 100;
+    public const int maxFrustration = 100;
 
     public int pitchesRemaining = 12;
     public int homeTeamFrustration;

@@ -44,7 +44,7 @@ namespace Bralerix
 				bool hasComplaintOccurred = false;
 				// A complaint is filed when either team reaches 100; it is counted both on the
 				// player and in this session.
-				if (session.homeTeamFrustration >= 100 || session.awayTeamFrustration >= 100) {
+				if (session.homeTeamFrustration >= BaseballSession.maxFrustration || session.awayTeamFrustration >= BaseballSession.maxFrustration) {
 					PlayerData.Instance.AdjustComplaints(1);
 					session.complaints += 1;
 					hasComplaintOccurred = true;
