@@ -20,8 +20,8 @@ namespace Bralerix
 
 		public override IEnumerator Process ()
 		{
-				// isRunning is held true while waiting, apparently so the coroutine is not
-				// restarted meanwhile.
+				// isRunning is held true while waiting, so App does not start the coroutine
+				// again meanwhile.
 				isRunning = true;
 				yield return new WaitForSeconds (2f);
 				isRunning = false;
